@@ -10,7 +10,6 @@ namespace ClassLibrary1
     using System.Reflection;
     using System.Reflection.Emit;
 
-    using System.Linq.Dynamic;
     using System.Collections;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;

@@ -6,7 +6,6 @@ namespace ClassLibrary1
     using System.Data.SqlClient;
     using System.Data;
 
-    using System.Linq.Dynamic;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;
     using System.IO;

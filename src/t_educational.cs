@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
 using System.Data.SqlClient;
 using System.Security;
-using System.Linq.Dynamic;
 using Newtonsoft.Json;
 
 namespace ClassLibrary1

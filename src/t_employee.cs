@@ -1,0 +1,7 @@
+namespace ClassLibrary1
+{
+    public partial class t_employee
+    {
+        public string id { get; set; }
+    }
+}
