@@ -2,6 +2,7 @@ namespace ClassLibrary1
 {
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
+    using System.Data.Entity.ModelConfiguration.Conventions;
     
     public partial class meltaza_testEntities1 : DbContext
     {
@@ -12,7 +13,9 @@ namespace ClassLibrary1
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
+            modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+            modelBuilder.Entity<organizes>().HasKey(o => o.uuid);
+            modelBuilder.Entity<t_main_docs>().HasKey(d => d.uuid);
         }
     
         public virtual DbSet<plus_file> plus_file { get; set; }
