@@ -30,11 +30,12 @@ namespace ClassLibrary1.Tests
         {
             var sets = typeof(meltaza_testEntities1).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(p => p.PropertyType.GetGenericArguments()[0]).ToList();
             Assert.Equal(16, sets.Count);
+            PropertyInfo KeyOf(Type type) => type.GetProperty("uuid") ?? type.GetProperty("id");
             var keys = new Dictionary<Type, string>();
             foreach (var type in sets)
             {
                 var row = Activator.CreateInstance(type);
-                var key = type.GetProperty("uuid") ?? type.GetProperty("id");
+                var key = KeyOf(type);
                 if (key.PropertyType == typeof(string)) key.SetValue(row, Tag());
                 Store(row);
                 keys[type] = key.GetValue(row).ToString();
@@ -43,8 +44,7 @@ namespace ClassLibrary1.Tests
                 foreach (var type in sets)
                 {
                     db.Set(type).Load();
-                    var key = type.GetProperty("uuid") ?? type.GetProperty("id");
-                    Assert.Contains(keys[type], db.Set(type).Local.Cast<object>().Select(r => key.GetValue(r).ToString()));
+                    Assert.Contains(keys[type], db.Set(type).Local.Cast<object>().Select(r => KeyOf(type).GetValue(r).ToString()));
                 }
         }
 
