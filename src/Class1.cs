@@ -20,23 +20,26 @@ namespace ClassLibrary1
 
         public void test()
         {
-            var entity = new meltaza_testEntities1();
-
-            var list = entity.plus_file.ToList();
+            using (var entity = new meltaza_testEntities1())
+            {
+                var list = entity.plus_file.ToList();
+            }
         }
 
         public string GetDeptJson()
         {
             string json = "";
 
-            var entity = new meltaza_testEntities1();
-            entity.t_depts.Load();
+            using (var entity = new meltaza_testEntities1())
+            {
+                entity.t_depts.Load();
 
-            DbSet<t_depts> dbSet = entity.t_depts;
+                DbSet<t_depts> dbSet = entity.t_depts;
 
-            var deptList = dbSet.Select(s => new { id = s.id, text = s.znamec }).ToList();
+                var deptList = dbSet.Select(s => new { id = s.id, text = s.znamec }).ToList();
 
-            json = JsonConvert.SerializeObject(deptList);
+                json = JsonConvert.SerializeObject(deptList);
+            }
 
             return json;
         }
@@ -111,7 +114,7 @@ namespace ClassLibrary1
             var dict = new Dictionary<string, string>();
 
             var types = " 'hgcg_cost','sjhz_cost','sjdd_cost','sjsz_cost',\r\n\t'xzxd_cost','sjbj_cost','sjcg_cost','jkhd_cost','wts_cost','gc_cost','qtc_cost','kd_cost',\r\n\t'gsdl_cost','gb_cost','kb_cost'";
-            var listCostItem = entity.t_base_fees.Where(f=>f.fee_type_id==1).ToList().Where(f=>types.Contains(f.cd)).ToList();
+            var listCostItem = entity.t_base_fees.Where(f=>f.fee_type_id==1).ToList().Where(f=>types.Contains("'" + f.cd + "'")).ToList();
 
             dict = listCostItem.ToDictionary(f => f.cd, f => f.name);
 
@@ -148,19 +151,20 @@ namespace ClassLibrary1
                         }
                         if (proInfo.PropertyType == typeof(DateTime))
                         {
-                            DateTime temp = (DateTime)info[proInfo.Name];
+                            DateTime temp = Convert.ToDateTime(info[proInfo.Name]);
                             temp = DateTime.SpecifyKind(temp, DateTimeKind.Utc);
                             proInfo.SetValue(main, temp, null);
                         }
                         else if (proInfo.PropertyType == typeof(DateTime?))
                         {
-                            DateTime? temp = (DateTime?)info[proInfo.Name];
-                            DateTime? tv = new DateTime?(DateTime.SpecifyKind(temp.Value, DateTimeKind.Utc));
+                            DateTime? temp = string.IsNullOrEmpty(Convert.ToString(info[proInfo.Name])) ? null : (DateTime?)Convert.ToDateTime(info[proInfo.Name]);
+                            DateTime? tv = temp == null ? null : new DateTime?(DateTime.SpecifyKind(temp.Value, DateTimeKind.Utc));
                             proInfo.SetValue(main, tv, null);
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        throw new ArgumentException(proInfo.Name, "info", ex);
                     }
 
                 }
@@ -205,7 +209,7 @@ namespace ClassLibrary1
                             }
                             if (proInfo.PropertyType == typeof(DateTime))
                             {
-                                DateTime temp = (DateTime)ht[proInfo.Name];
+                                DateTime temp = Convert.ToDateTime(ht[proInfo.Name]);
 
                                 temp = DateTime.SpecifyKind(temp, DateTimeKind.Utc);
 
@@ -213,15 +217,16 @@ namespace ClassLibrary1
                             }
                             else if (proInfo.PropertyType == typeof(DateTime?))
                             {
-                                DateTime? temp = (DateTime?)ht[proInfo.Name];
+                                DateTime? temp = string.IsNullOrEmpty(Convert.ToString(ht[proInfo.Name])) ? null : (DateTime?)Convert.ToDateTime(ht[proInfo.Name]);
 
-                                DateTime? tv = new DateTime?(DateTime.SpecifyKind(temp.Value, DateTimeKind.Utc));
+                                DateTime? tv = temp == null ? null : new DateTime?(DateTime.SpecifyKind(temp.Value, DateTimeKind.Utc));
 
                                 proInfo.SetValue(member, tv, null);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            throw new ArgumentException(proInfo.Name, "array", ex);
                         }
 
                     }

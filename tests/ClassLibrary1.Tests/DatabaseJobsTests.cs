@@ -146,7 +146,8 @@ namespace ClassLibrary1.Tests
                 new Hashtable { { "container_no", container }, { "seal_no", "S2" } },
             });
 
-            var main = c.Save(new Hashtable { { "customer_name", "ACME" }, { "goods_name", null }, { "apply_dt", (DateTime?)when } }, details);
+            var main = c.Save(new Hashtable { { "customer_name", "ACME" }, { "goods_name", null }, { "apply_dt", (DateTime?)when }, { "created_dt", "2016-08-23 08:00" } }, details);
+            Assert.Throws<ArgumentException>(() => c.Save(new Hashtable { { "apply_dt", "not a date" } }, new List<t_details>()));
 
             using (var db = new meltaza_testEntities1())
             {
@@ -154,6 +155,7 @@ namespace ClassLibrary1.Tests
                 Assert.Equal("ACME", stored.customer_name);
                 Assert.Equal("", stored.goods_name);
                 Assert.Equal(when, stored.apply_dt);
+                Assert.Equal(new DateTime(2016, 8, 23, 8, 0, 0), stored.created_dt);
                 Assert.Equal(new[] { "S1", "S2" }, db.t_details.Where(d => d.container_no == container).Select(d => d.seal_no).OrderBy(s => s));
             }
         }

@@ -25,7 +25,7 @@ namespace ClassLibrary1.Tests
             var rows = new ArrayList
             {
                 new Hashtable { { "container_no", "TGHU1234567" }, { "check_dt", when }, { "no_such_field", "x" } },
-                new Hashtable { { "container_no", "MSCU7654321" }, { "seal_no", "S-2" } },
+                new Hashtable { { "container_no", "MSCU7654321" }, { "seal_no", "S-2" }, { "wharf_dt", "2016-08-23 08:00" } },
             };
 
             var details = new Class1().GeDetails<t_details>("ClassLibrary1.t_details", rows);
@@ -36,6 +36,8 @@ namespace ClassLibrary1.Tests
             Assert.Equal(DateTimeKind.Utc, details[0].check_dt.Value.Kind);
             Assert.Equal("MSCU7654321", details[1].container_no);
             Assert.Equal("S-2", details[1].seal_no);
+            Assert.Equal(new DateTime(2016, 8, 23, 8, 0, 0), details[1].wharf_dt);
+            Assert.Throws<ArgumentException>(() => new Class1().GeDetails<t_details>("ClassLibrary1.t_details", new ArrayList { new Hashtable { { "wharf_dt", "not a date" } } }));
         }
 
         [Fact]
