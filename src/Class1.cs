@@ -100,12 +100,12 @@ namespace ClassLibrary1
         public Hashtable GetGoodsFactor(string goodsid)
         {
 
-            var listLemen = entity.t_goods_elements.Where(s => s.goods_no == goodsid).ToList();
+            var listElement = entity.t_goods_elements.Where(s => s.goods_no == goodsid).ToList();
 
             Hashtable ht = new Hashtable();
 
-            ht["data"] = listLemen.ToList();
-            ht["total"] = listLemen.Count();
+            ht["data"] = listElement;
+            ht["total"] = listElement.Count();
             return ht;
         }
 
@@ -146,7 +146,6 @@ namespace ClassLibrary1
                         {
                             var value = info[proInfo.Name] == null ? "" : info[proInfo.Name];
 
-                            var e = Convert.ChangeType(value, proInfo.PropertyType);
                             proInfo.SetValue(main, Convert.ChangeType(value, proInfo.PropertyType), null);
                         }
                         if (proInfo.PropertyType == typeof(DateTime))
@@ -202,8 +201,6 @@ namespace ClassLibrary1
 
                                 var value = ht[proInfo.Name] == null ? "" : ht[proInfo.Name];
 
-                                var e = Convert.ChangeType(value, proInfo.PropertyType);
-
                                 proInfo.SetValue(member, Convert.ChangeType(value, proInfo.PropertyType), null);
 
                             }
@@ -231,8 +228,7 @@ namespace ClassLibrary1
 
                     }
                 }
-                T t = (T)member;
-                list.Add(t);
+                list.Add((T)member);
             }
             return list;
         }
